@@ -99,6 +99,7 @@ public class FoodSelection : MonoBehaviour
                 auntBFood1.auntBFood1 = selectedFood;
                 Debug.Log("targetNodeName set to " + nodeName1 + ".");
                 targetNodeName = nodeName1;
+                AuntBWedge1.SetActive(true);
             }
             else if (auntBFood2.auntBFood2.Equals("None"))
             {
@@ -106,6 +107,7 @@ public class FoodSelection : MonoBehaviour
                 auntBFood2.auntBFood2 = selectedFood;
                 Debug.Log("targetNodeName set to " + nodeName2 + ".");
                 targetNodeName = nodeName2;
+                AuntBWedge2.SetActive(true);
             }
             else if (auntBFood3.auntBFood3.Equals("None"))
             {
@@ -113,6 +115,7 @@ public class FoodSelection : MonoBehaviour
                 auntBFood3.auntBFood3 = selectedFood;
                 Debug.Log("targetNodeName set to " + nodeName3 + ".");
                 targetNodeName = nodeName3;
+                AuntBWedge3.SetActive(true);
             }
         }
 
@@ -125,6 +128,7 @@ public class FoodSelection : MonoBehaviour
                 marcusFood1.marcusFood1 = selectedFood;
                 Debug.Log("targetNodeName set to " + nodeName1 + ".");
                 targetNodeName = nodeName1;
+                MarcusWedge1.SetActive(true);
             }
             else if (marcusFood2.marcusFood2.Equals("None"))
             {
@@ -132,6 +136,7 @@ public class FoodSelection : MonoBehaviour
                 marcusFood2.marcusFood2 = selectedFood;
                 Debug.Log("targetNodeName set to " + nodeName2 + ".");
                 targetNodeName = nodeName2;
+                MarcusWedge2.SetActive(true);
             }
             else if (marcusFood3.marcusFood3.Equals("None"))
             {
@@ -139,6 +144,7 @@ public class FoodSelection : MonoBehaviour
                 marcusFood3.marcusFood3 = selectedFood;
                 Debug.Log("targetNodeName set to " + nodeName3 + ".");
                 targetNodeName = nodeName3;
+                MarcusWedge3.SetActive(true);
             }
         }
 
@@ -151,6 +157,7 @@ public class FoodSelection : MonoBehaviour
                 grannyFood1.grannyFood1 = selectedFood;
                 Debug.Log("targetNodeName set to " + nodeName1 + ".");
                 targetNodeName = nodeName1;
+                GrannyWedge1.SetActive(true);
             }
             else if (grannyFood2.grannyFood2.Equals("None"))
             {
@@ -158,6 +165,7 @@ public class FoodSelection : MonoBehaviour
                 grannyFood2.grannyFood2 = selectedFood;
                 Debug.Log("targetNodeName set to " + nodeName2 + ".");
                 targetNodeName = nodeName2;
+                GrannyWedge2.SetActive(true);
             }
             else if (grannyFood3.grannyFood3.Equals("None"))
             {
@@ -165,6 +173,7 @@ public class FoodSelection : MonoBehaviour
                 grannyFood3.grannyFood3 = selectedFood;
                 Debug.Log("targetNodeName set to " + nodeName3 + ".");
                 targetNodeName = nodeName3;
+                GrannyWedge3.SetActive(true);
             }
         }
 
